@@ -28,10 +28,10 @@ namespace RALNEVAN.LowPolyCarPack {
             }
 
             for(int i = 0; i < VehicleList.Count; i++) {
-                AddRotatorToWheelByName(VehicleList[i].transform, "Wheel_back_L");
-                AddRotatorToWheelByName(VehicleList[i].transform, "Wheel_back_R");
-                AddRotatorToWheelByName(VehicleList[i].transform, "Wheel_front_L");
-                AddRotatorToWheelByName(VehicleList[i].transform, "Wheel_front_R");
+                AddRotatorToWheelByName(VehicleList[i], "Wheel_back_L");
+                AddRotatorToWheelByName(VehicleList[i], "Wheel_back_R");
+                AddRotatorToWheelByName(VehicleList[i], "Wheel_front_L");
+                AddRotatorToWheelByName(VehicleList[i], "Wheel_front_R");
             }
 
             HandleAll(9999);
