@@ -87,7 +87,7 @@ namespace RALNEVAN.LowPolyCarPack {
             }
 
             for(int i = 0; i < VehicleList.Count; i++) {
-                VehicleList[i].gameObject.SetActive(i == actualVehicleIndex ? true : false);
+                VehicleList[i].gameObject.SetActive(i == actualVehicleIndex);
             }
         }
 
